@@ -49,5 +49,17 @@ namespace CyreVex.Rss
             { }
         }
         #endregion
+
+        #region Public Methods
+        /// <summary>
+        /// Reads the RSS 2.0 document at url, a web address or a file path.
+        /// </summary>
+        public static RssChannel Load(string url)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(url);
+            return new RssChannel(document.SelectSingleNode("rss/channel"));
+        }
+        #endregion
     }
 }
