@@ -74,7 +74,7 @@ namespace CyreVex.Rss
                     if (description.Contains("&gt;"))
                         description = description.Replace("&gt;", ">");
                     if (description.Contains("&quot;"))
-                        description = description.Replace("&quot;", "'");
+                        description = description.Replace("&quot;", "\"");
 
                     if (description.Contains("<p>"))
                         description = description.Replace("<p>", "");
