@@ -10,7 +10,7 @@ namespace CyreVex.Rss
     /// </summary>
     public class RssItem : IItem
     {
-        #region Feild
+        #region Field
         readonly string title;
         readonly string description;
         readonly string link;
